@@ -313,9 +313,9 @@ class CLeague : ILeague, IDisposable
     public CLeague()
     {
         String path = Application.ExecutablePath;
-        // Drops the executable's file name, keeping the trailing backslash, so the files sit
+        // Drops the executable's file name, keeping the trailing \ or /, so the files sit
         // beside the program.
-        path = Regex.Replace(path, @"\\[^\\]*$", @"\"); //ファイル名を削って絶対パスを求める
+        path = Regex.Replace(path, @"([\\/])[^\\/]*$", @"$1"); //ファイル名を削って絶対パスを求める
 
         // Settings load first because Load calls Initialize and parsing later relies on setting
         // values.
@@ -645,7 +645,7 @@ class CLeague : ILeague, IDisposable
     public virtual void SaveLeagueData() //大会データの保存
     {
         String path = Application.ExecutablePath;
-        path = Regex.Replace(path, @"\\[^\\]*$", @"\"); //ファイル名を削って絶対パスを求める
+        path = Regex.Replace(path, @"([\\/])[^\\/]*$", @"$1"); //ファイル名を削って絶対パスを求める
 
         Save(path + "lastleague.dpp");
     }
@@ -653,9 +653,9 @@ class CLeague : ILeague, IDisposable
     public virtual void SaveLeagueData(String filename) //大会データの保存(バックアップ用)
     {
         String path = Application.ExecutablePath;
-        // Replaces the executable's file name with "backup\", so backups go into a backup folder
+        // Replaces the executable's file name with "backup" and the same separator, so backups go into a backup folder
         // next to the program; that folder must exist or Save reports an error.
-        path = Regex.Replace(path, @"\\[^\\]*$", @"\backup\"); //ファイル名のひとつ手前のディレクトリまでの絶対パスを求める
+        path = Regex.Replace(path, @"([\\/])[^\\/]*$", @"$1backup$1"); //ファイル名のひとつ手前のディレクトリまでの絶対パスを求める
 
         Save(path + filename);
     }
@@ -663,7 +663,7 @@ class CLeague : ILeague, IDisposable
     public virtual void SaveSetting() //設定情報の保存
     {
         String path = Application.ExecutablePath;
-        path = Regex.Replace(path, @"\\[^\\]*$", @"\"); //ファイル名を削って絶対パスを求める
+        path = Regex.Replace(path, @"([\\/])[^\\/]*$", @"$1"); //ファイル名を削って絶対パスを求める
 
         SettingSave(path + "setting.xml");
     }

@@ -854,11 +854,15 @@ namespace rmgorilla
 				string htmlpath = Application.ExecutablePath;
 				// Replaces the last path segment, the executable's file name, with the help path.
 				// For example, C:\tool\app.exe becomes C:\tool\help\index.html.
-				htmlpath = Regex.Replace(htmlpath, @"\\[^\\]*$", @"\help\index.html");
+				htmlpath = Regex.Replace(htmlpath, @"([\\/])[^\\/]*$", @"$1help$1index.html");
 
 				// Opens the page with the system's default handler for .html. Any failure,
 				// including a missing file, ends in the message below.
-				Process.Start(htmlpath);
+				// Mono passes no document to the desktop, so there xdg-open is asked for the browser.
+				if (Environment.OSVersion.Platform == PlatformID.Unix)
+					Process.Start("xdg-open", "\"" + htmlpath + "\"");
+				else
+					Process.Start(htmlpath);
 			}
 			catch(Exception)
 			{

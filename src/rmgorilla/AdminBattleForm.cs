@@ -197,8 +197,12 @@ namespace rmgorilla {
 				// Replaces the last path segment, the executable's file name, so the help page is
 				// looked up beside the program. For example, C:\app\tool.exe becomes
 				// C:\app\help\index.html.
-				path = System.Text.RegularExpressions.Regex.Replace(path, @"\\[^\\]*$", @"\help\index.html");
-				System.Diagnostics.Process.Start(path);
+				path = System.Text.RegularExpressions.Regex.Replace(path, @"([\\/])[^\\/]*$", @"$1help$1index.html");
+				// Mono passes no document to the desktop, so there xdg-open is asked for the browser.
+				if (Environment.OSVersion.Platform == PlatformID.Unix)
+					System.Diagnostics.Process.Start("xdg-open", "\"" + path + "\"");
+				else
+					System.Diagnostics.Process.Start(path);
 			}catch (Exception){
 				MessageBox.Show("ウホ？\r\nヘルプファイルが見つからないウホ", "メカゴリラの逆襲", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}

@@ -74,7 +74,7 @@ namespace rmgorilla
 			InitializeComponent();
 
 			//オブジェクト配置
-			league = Module1.CreateLeague();
+			league = Program.CreateLeague();
 
 			if(string.IsNullOrEmpty(league.getLeagueName()))
 			{
@@ -998,12 +998,16 @@ namespace rmgorilla
 			try
 			{
 				string helpPath = System.Windows.Forms.Application.ExecutablePath;
-				// Replaces the file name after the last backslash, so C:\app\tool.exe becomes
+				// Replaces the file name after the last \ or /, so C:\app\tool.exe becomes
 				// C:\app\help\index.html.
-				helpPath = Regex.Replace(helpPath, @"\\[^\\]*$", @"\help\index.html");
+				helpPath = Regex.Replace(helpPath, @"([\\/])[^\\/]*$", @"$1help$1index.html");
 				// Opens the page with the default program for .html; a missing file throws and is
 				// caught below.
-				System.Diagnostics.Process.Start(helpPath);
+				// Mono passes no document to the desktop, so there xdg-open is asked for the browser.
+				if (Environment.OSVersion.Platform == PlatformID.Unix)
+					System.Diagnostics.Process.Start("xdg-open", "\"" + helpPath + "\"");
+				else
+					System.Diagnostics.Process.Start(helpPath);
 			}
 			catch(Exception)
 			{
