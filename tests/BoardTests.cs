@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -6,7 +7,7 @@ using rmgorilla;
 using Xunit;
 
 /// <summary>The jobs that read the board, through its stand-in.</summary>
-public class BoardTests
+public class BoardTests : IDisposable
 {
     // The organiser's post has a bare name heading, サトシ posts twice, カスミ is in EX mode and
     // マサキ posts after the entry time.
@@ -23,10 +24,15 @@ public class BoardTests
         Ui.Clean();
     }
 
+    public void Dispose()
+    {
+        Ui.Clean();
+    }
+
     /// <summary>The window after 最新の大会を検索 and トレーナーリストを作成.</summary>
     static Form1 Listed()
     {
-        Form1 form = new Form1();
+        Form1 form = Ui.Track(new Form1());
         Ui.Click(form, "LeagueSearchMenuItem_Click");
         Ui.Click(form, "CreateTrainerListMenuItem_Click");
         return form;
@@ -41,7 +47,7 @@ public class BoardTests
     public void SearchFindsTheNewestTournament()
     {
         Ui.Board("第4回 メカゴリラ杯\n", "第5回 ポイントマルチ大会\n");
-        Form1 form = new Form1();
+        Form1 form = Ui.Track(new Form1());
 
         Ui.Click(form, "LeagueSearchMenuItem_Click");
 

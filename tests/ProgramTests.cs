@@ -8,9 +8,14 @@ using rmgorilla;
 using Xunit;
 
 /// <summary>The jobs that need no board: start, reset, settings, copy, help, about, exit, saving.</summary>
-public class ProgramTests
+public class ProgramTests : IDisposable
 {
     public ProgramTests()
+    {
+        Ui.Clean();
+    }
+
+    public void Dispose()
     {
         Ui.Clean();
     }
@@ -35,7 +40,7 @@ public class ProgramTests
         league.RewriteTournament(new List<string> { "A", "B", "C" }, false, "");
         league.SaveLeagueData();
 
-        Form1 form = new Form1();
+        Form1 form = Ui.Track(new Form1());
 
         Assert.Equal("メカゴリラの逆襲 - 第1回 杯", form.Text);
         CheckedListBox list = Ui.Get<CheckedListBox>(form, "TNListBox");
@@ -50,7 +55,7 @@ public class ProgramTests
         ILeague league = SavedLeague();
         league.getSetting().AutoSave = true;
         league.SaveSetting();
-        Form1 form = new Form1();
+        Form1 form = Ui.Track(new Form1());
 
         Ui.Answer(Ui.Press(DialogResult.No));
         Ui.Click(form, "ResetMenuItem_Click");
@@ -68,7 +73,7 @@ public class ProgramTests
     [Fact]
     public void SettingsSavedInTheDialogAreReadOnTheNextStart()
     {
-        Form1 form = new Form1();
+        Form1 form = Ui.Track(new Form1());
         Ui.Answer(f =>
         {
             Ui.Get<TextBox>(f, "ShitarabaTextBox").Text = "http://127.0.0.1:8080/";
@@ -92,7 +97,7 @@ public class ProgramTests
         league.getSetting().GoalPoint = 3;
         league.getSetting().Comic = "game/1";
         league.SaveSetting();
-        Form1 form = new Form1();
+        Form1 form = Ui.Track(new Form1());
         string shown = null;
         Action<Form> restore = f =>
         {
@@ -113,7 +118,7 @@ public class ProgramTests
     [Fact]
     public void AGoalPointThatIsNotANumberIsRefused()
     {
-        Form1 form = new Form1();
+        Form1 form = Ui.Track(new Form1());
         bool stillOpen = false;
         Ui.Answer(f =>
         {
@@ -134,7 +139,7 @@ public class ProgramTests
     public void CopyPutsThePreviewOnTheClipboard()
     {
         SavedLeague();
-        Form1 form = new Form1();
+        Form1 form = Ui.Track(new Form1());
 
         Ui.Click(form, "CopyPreviewMenuItem_Click");
 
@@ -153,7 +158,7 @@ public class ProgramTests
         Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
         try
         {
-            Ui.Click(new Form1(), "ViewTopicMenu_Click");
+            Ui.Click(Ui.Track(new Form1()), "ViewTopicMenu_Click");
             for (int i = 0; i < 100 && !File.Exists(opened); i++) System.Threading.Thread.Sleep(50);
         }
         finally
@@ -177,7 +182,7 @@ public class ProgramTests
             Ui.Click(f, "OKButton_Click");
         });
 
-        Ui.Click(new Form1(), "AboutMenuItem_Click");
+        Ui.Click(Ui.Track(new Form1()), "AboutMenuItem_Click");
 
         Assert.Contains("メカゴリラの逆襲", shown);
         Assert.Contains(typeof(Form1).Assembly.GetName().Version.ToString(), shown);
@@ -189,7 +194,7 @@ public class ProgramTests
     public void ExitSavesTheTournamentAndTheSettings()
     {
         SavedLeague();
-        Form1 form = new Form1();
+        Form1 form = Ui.Track(new Form1());
         form.Show();
         File.Delete(Path.Combine(Ui.Dir, "lastleague.dpp"));
         Ui.Get<ILeague>(form, "league").getSetting().GoalPoint = 5;

@@ -4,9 +4,14 @@ using rmgorilla;
 using Xunit;
 
 /// <summary>The rules that the jobs rest on: reading the board and counting points.</summary>
-public class RuleTests
+public class RuleTests : IDisposable
 {
     public RuleTests()
+    {
+        Ui.Clean();
+    }
+
+    public void Dispose()
     {
         Ui.Clean();
     }
@@ -46,13 +51,13 @@ public class RuleTests
     [InlineData(2, true, true, true, 10)]
     public void PointsForAResult(int result, bool ex, bool unity, bool threeDefeats, int points)
     {
-        Assert.Equal(points, Ui.Call(new AddPointForm(), "CalcPoint", result, ex, unity, threeDefeats));
+        Assert.Equal(points, Ui.Call(Ui.Track(new AddPointForm()), "CalcPoint", result, ex, unity, threeDefeats));
     }
 
     [Fact]
     public void AutoCalcCountsTwoPerOrganiserOnePerOtherAndMinusOnePerLoss()
     {
-        AdminBattleForm form = new AdminBattleForm();
+        AdminBattleForm form = Ui.Track(new AdminBattleForm());
         Ui.Get<TextBox>(form, "BeatAdmin1TextBox").Text = "3";
         Ui.Get<TextBox>(form, "Beat1TextBox").Text = "2";
         Ui.Get<TextBox>(form, "Beated1TextBox").Text = "1";
@@ -68,7 +73,7 @@ public class RuleTests
     [Fact]
     public void OnlyWholeNumbersPassTheOrganiserBattleCheck()
     {
-        AdminBattleForm form = new AdminBattleForm();
+        AdminBattleForm form = Ui.Track(new AdminBattleForm());
         Ui.Get<TextBox>(form, "Point1TextBox").Text = "-3";
         Ui.Get<TextBox>(form, "Beat2TextBox").Text = "12";
         Assert.True((bool)Ui.Call(form, "Validation"));

@@ -22,15 +22,28 @@ static class Ui
     public static string BoardDir;
     static TcpListener board;
     static Timer answering;
+    static readonly List<Form> forms = new List<Form>();
 
-    /// <summary>Leaves the program's folder as on a first start and stops what a test left running.</summary>
+    /// <summary>
+    /// Leaves the program's folder as on a first start, stops what a test left running and
+    /// disposes its windows (left to the finalizer, Mono's fail once the display is gone).
+    /// </summary>
     public static void Clean()
     {
         if (board != null) board.Stop();
         if (answering != null) answering.Stop();
+        for (int i = forms.Count - 1; i >= 0; i--) forms[i].Dispose();
+        forms.Clear();
         File.Delete(Path.Combine(Dir, "setting.xml"));
         File.Delete(Path.Combine(Dir, "lastleague.dpp"));
         foreach (string f in Directory.GetFiles(Path.Combine(Dir, "backup"), "*.dpp")) File.Delete(f);
+    }
+
+    /// <summary>A window that the test makes, to be disposed by Clean.</summary>
+    public static T Track<T>(T form) where T : Form
+    {
+        forms.Add(form);
+        return form;
     }
 
     public static object Call(object o, string method, params object[] args)
@@ -75,6 +88,7 @@ static class Ui
             Form top = Application.OpenForms.Count > 0 ? Application.OpenForms[Application.OpenForms.Count - 1] : null;
             if (top == null || !top.Modal || seen.Contains(top) || queue.Count == 0) return;
             seen.Add(top);
+            forms.Add(top);
             top.BeginInvoke(queue.Dequeue(), top);
             if (queue.Count == 0) answering.Stop();
         };
