@@ -697,8 +697,7 @@ class CLeague : ILeague, IDisposable
     {
         if (idx >= 0 && leaguedata.trainers.Count > 0 && (leaguedata.trainers.Count > idx))
         {
-            // Returns eName although the method is getTrainerCode; callers get the entry name.
-            return leaguedata.trainers[idx].eName;
+            return leaguedata.trainers[idx].tCode;
         }
         return "";
     }
@@ -707,8 +706,7 @@ class CLeague : ILeague, IDisposable
     {
         if (idx >= 0 && leaguedata.trainers.Count > 0 && (leaguedata.trainers.Count > idx))
         {
-            // Returns tCode although the method is getEntryName.
-            return leaguedata.trainers[idx].tCode;
+            return leaguedata.trainers[idx].eName;
         }
         return "";
     }

@@ -171,10 +171,9 @@ class CLeagueData : IDisposable
 
 		if (trainers.Count >= 1)
 		{
-			// tempMax becomes the smallest power of two greater than the count, e.g. 5 entrants
-			// gives 8 and 3 rounds; exactly 4 gives 8, so a power-of-two field gets one extra
-			// round.
-			while (tempMax <= trainers.Count)
+			// tempMax becomes the smallest power of two not below the count, e.g. 5 entrants
+			// gives 8 and 3 rounds, exactly 4 gives 4 and 2 rounds.
+			while (tempMax < trainers.Count)
 			{
 				tempMax = tempMax << 1;
 				rounds++;
@@ -182,8 +181,7 @@ class CLeagueData : IDisposable
 
 			if (trainers.Count != 0)
 			{
-				// Never true here, since one entrant already makes tempMax 2; a single entrant
-				// goes through the bracket path.
+				// A single entrant leaves tempMax at 1 and is the winner.
 				if (tempMax == 1)
 				{
 					baseTournament = "今回の優勝は" + trainers[0].tName + "氏です" + Environment.NewLine;

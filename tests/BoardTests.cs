@@ -71,6 +71,16 @@ public class BoardTests : IDisposable
             Assert.Contains(" 0" + (i + 1) + " " + names[i] + "\n", preview);
         }
         Assert.EndsWith("対戦相手を確認してから始めてください", preview);
+        // Four entrants meet in two rounds, with no byes.
+        Assert.Equal("\u3000 \u3000 \u3000 ┌── 01 " + names[0], preview.Split('\n')[0]);
+        ILeague league = Ui.Get<ILeague>(form, "league");
+        Assert.Equal("1", league.getTrainerCode(Array.IndexOf(names, "サトシ")));
+        Assert.Equal(names[0] + "のポケ", league.getEntryName(0));
+
+        // A lone entrant is the winner.
+        File.WriteAllText(Ui.Thread(0), "第5回 メカゴリラ杯" + Ui.Post("19:10:00", "サトシ", "1", "OFF"));
+        File.Delete(Path.Combine(Ui.Dir, "lastleague.dpp"));
+        Assert.StartsWith("今回の優勝はサトシ氏です", Ui.Preview(Listed()));
     }
 
     [Fact]
