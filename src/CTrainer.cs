@@ -64,6 +64,12 @@ class CTrainer : IDisposable
 			return false;
 		}
 	}
+
+	// Equal entrants hash alike, from the same name and code that Equals compares.
+	public override int GetHashCode()
+	{
+		return tName.GetHashCode() ^ tCode.GetHashCode();
+	}
 	
 	protected virtual void Dispose(bool disposing)
 	{

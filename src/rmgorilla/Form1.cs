@@ -913,6 +913,7 @@ namespace rmgorilla
 			ConfigForm conf = new ConfigForm();
 			conf.League = league;
 			conf.ShowDialog();
+			conf.Dispose();
 		}
 
 		// プレビュー内容をクリップボードにコピー
@@ -968,6 +969,7 @@ namespace rmgorilla
 			addPoint.League = league;
 			addPoint.CheckedTrainerList = checkedList;
 			addPoint.ShowDialog();
+			addPoint.Dispose();
 			// Passing the real sender and args makes the list rebuild download the thread and
 			// reset the ticks. The admin-battle handler passes null and only redraws.
 			CreateTrainerListMenuItem_Click(sender, e);
@@ -986,6 +988,7 @@ namespace rmgorilla
 			adminBattle.League = league;
 			adminBattle.CheckedTrainerList = checkedList;
 			adminBattle.ShowDialog();
+			adminBattle.Dispose();
 			// Null arguments redraw the table with the new points but keep the ticks and do not
 			// download.
 			CreateTrainerListMenuItem_Click(null, null);
@@ -1022,6 +1025,7 @@ namespace rmgorilla
 			VersionForm ver = new VersionForm();
 			ver.League = league;
 			ver.ShowDialog();
+			ver.Dispose();
 		}
 
 		// プログラム終了時の処理
