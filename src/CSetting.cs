@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.InteropServices;
 
 /// <summary>
 /// Holds only managed strings and flags, so disposing releases nothing; Dispose exists to satisfy
@@ -145,14 +144,10 @@ public class CSetting : IDisposable
     }
     public bool AutoSave
     {
-        // The U1 marshaling attributes on these flags affect only interop callers; managed code
-        // sees an ordinary bool.
-        [return: MarshalAsAttribute(UnmanagedType.U1)]
         get
         {
             return this.doAutoSave;
         }
-        [param: MarshalAsAttribute(UnmanagedType.U1)]
         set
         {
             this.doAutoSave = value;
@@ -160,12 +155,10 @@ public class CSetting : IDisposable
     }
     public bool AutoCopy
     {
-        [return: MarshalAsAttribute(UnmanagedType.U1)]
         get
         {
             return this.doAutoCopy;
         }
-        [param: MarshalAsAttribute(UnmanagedType.U1)]
         set
         {
             this.doAutoCopy = value;
@@ -173,12 +166,10 @@ public class CSetting : IDisposable
     }
     public bool AdminBattle
     {
-        [return: MarshalAsAttribute(UnmanagedType.U1)]
         get
         {
             return this.doAdminBattle;
         }
-        [param: MarshalAsAttribute(UnmanagedType.U1)]
         set
         {
             this.doAdminBattle = value;
@@ -219,7 +210,7 @@ public class CSetting : IDisposable
     }
 
     // 仮想メソッド
-    protected virtual void Dispose([MarshalAsAttribute(UnmanagedType.U1)] bool A_0)
+    protected virtual void Dispose(bool disposing)
     {
     }
 
