@@ -122,8 +122,7 @@ class CLeague : ILeague, IDisposable
                             { //ゴール時間情報読み込み
                                 // Parsed with the current culture; Save writes "yyyy/MM/dd
                                 // HH:mm:ss", which round-trips on cultures that accept that form.
-                                DateTime goalTime = DateTime.Parse(xml.Value);
-                                trainer.goalTime = goalTime;
+                                trainer.goalTime = DateTime.Parse(xml.Value);
                                 break;
                             }
                             if (nodeName.Equals("Lated"))
@@ -296,12 +295,11 @@ class CLeague : ILeague, IDisposable
         }
 
         //遅刻フラグの設定
-        DateTime nowDate = DateTime.Now;
         // Lateness is an ordinal string comparison, so entryTime must be "yyyy/MM/dd HH:mm:ss"
         // like the left side; e.g. "2020/05/01 21:00" sorts before "2020/05/01 21:03:10", so that
         // entry is late. The cutoff always uses today's date, so a post from an earlier day
         // compares as earlier and is not late.
-        if (String.Compare(nowDate.ToString("yyyy/MM/dd ") + setting.EntryTimeUp, entryTime) < 0)
+        if (String.Compare(DateTime.Now.ToString("yyyy/MM/dd ") + setting.EntryTimeUp, entryTime) < 0)
         {
             trainer.isLate = 1;
         }
@@ -737,8 +735,7 @@ class CLeague : ILeague, IDisposable
                     // so it records the latest such add.
                     if (trainer.calcTotalPoint() >= setting.GoalPoint)
                     {
-                        DateTime nowDate = DateTime.Now;
-                        trainer.goalTime = nowDate;
+                        trainer.goalTime = DateTime.Now;
                     }
                     return;
                 }

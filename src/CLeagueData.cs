@@ -634,8 +634,7 @@ class CLeagueData : IDisposable
 			}
 
 
-			DateTime wdt = new DateTime(1, 1, 1);
-			if (!wdt.Equals(trainers[i].goalTime))
+			if (!DateTime.MinValue.Equals(trainers[i].goalTime))
 			{
 				s = s + "\u3000" + trainers[i].goalTime.ToString("HH:mm:ss") + "達成";
 			}

@@ -25,9 +25,9 @@ class CTrainer : IDisposable
 		isChecked = 1;
 		isDefeated = 0;
 		points = new List<Int32>();
-		// 0001-01-01 marks "no finishing time"; RewritePointMulti compares against this exact
-		// value to decide whether to print it.
-		goalTime = new DateTime(1, 1, 1);
+		// DateTime.MinValue marks "no finishing time"; RewritePointMulti compares against it to
+		// decide whether to print it.
+		goalTime = DateTime.MinValue;
 		isLate = 0;
 	}
 

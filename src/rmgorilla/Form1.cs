@@ -634,10 +634,9 @@ namespace rmgorilla
 				// 大会データ自動保存
 				if(league.getSetting().AutoSave)
 				{
-					DateTime dt = DateTime.Now;
 					// The timestamp name keeps each auto-save as a new file, for example
 					// 20240105093000.dpp, so earlier snapshots are never overwritten.
-					league.SaveLeagueData(dt.ToString("yyyyMMddHHmmss") + ".dpp");
+					league.SaveLeagueData(DateTime.Now.ToString("yyyyMMddHHmmss") + ".dpp");
 				}
 			}
 
@@ -771,8 +770,7 @@ namespace rmgorilla
 					}
 					if(league.getSetting().AutoSave)
 					{
-						DateTime dt = DateTime.Now;
-						league.SaveLeagueData(dt.ToString("yyyyMMddHHmmss") + ".dpp");
+						league.SaveLeagueData(DateTime.Now.ToString("yyyyMMddHHmmss") + ".dpp");
 					}
 				}
 
