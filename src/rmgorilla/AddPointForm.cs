@@ -876,10 +876,6 @@ namespace rmgorilla
 		//----------------------------------------
 		private void OKButton_Click(object sender, System.EventArgs e)
 		{
-			// Compared against each EX box's Enabled state. An enabled but unticked box marks a
-			// trainer whose EX mode is to be cleared.
-			bool isEnabled = true;
-
 			// トレーナー名をチェック
 			if (string.IsNullOrEmpty((string)Trainer1DropDown.SelectedItem) &&
 				string.IsNullOrEmpty((string)Trainer2DropDown.SelectedItem) &&
@@ -901,13 +897,13 @@ namespace rmgorilla
 			// EXモード解除チェック
 			// 解除される場合は確認
 			if (!string.IsNullOrEmpty((string)Trainer1DropDown.SelectedItem) &&
-				(EX1CheckBox.Enabled == isEnabled && EX1CheckBox.Checked == false) ||
+				(EX1CheckBox.Enabled && EX1CheckBox.Checked == false) ||
 				(!string.IsNullOrEmpty((string)Trainer2DropDown.SelectedItem) &&
-				EX2CheckBox.Enabled == isEnabled && EX2CheckBox.Checked == false) ||
+				EX2CheckBox.Enabled && EX2CheckBox.Checked == false) ||
 				(!string.IsNullOrEmpty((string)Trainer3DropDown.SelectedItem) &&
-				EX3CheckBox.Enabled == isEnabled && EX3CheckBox.Checked == false) ||
+				EX3CheckBox.Enabled && EX3CheckBox.Checked == false) ||
 				(!string.IsNullOrEmpty((string)Trainer4DropDown.SelectedItem) &&
-				EX4CheckBox.Enabled == isEnabled && EX4CheckBox.Checked == false))
+				EX4CheckBox.Enabled && EX4CheckBox.Checked == false))
 			{
 				if (MessageBox.Show("EXモードが解除されるトレーナーがいるウホ。いいウホ？",
 					"メカゴリラの逆襲",
@@ -922,7 +918,7 @@ namespace rmgorilla
 			{
 				// An enabled, unticked box means this trainer was in EX mode and the user unticked
 				// it, so the mode is set to -1.
-				if (EX1CheckBox.Enabled == isEnabled && EX1CheckBox.Checked == false)
+				if (EX1CheckBox.Enabled && EX1CheckBox.Checked == false)
 					league.setExMode((string)Trainer1DropDown.SelectedItem, -1);
 
 				// The text here only ever comes from CalcPoint's integer formatting, so int.Parse
@@ -935,7 +931,7 @@ namespace rmgorilla
 
 			if (!string.IsNullOrEmpty((string)Trainer2DropDown.SelectedItem))
 			{
-				if (EX2CheckBox.Enabled == isEnabled && EX2CheckBox.Checked == false)
+				if (EX2CheckBox.Enabled && EX2CheckBox.Checked == false)
 					league.setExMode((string)Trainer2DropDown.SelectedItem, -1);
 
 				if (!string.IsNullOrEmpty(Point2TextBox.Text))
@@ -945,7 +941,7 @@ namespace rmgorilla
 
 			if (!string.IsNullOrEmpty((string)Trainer3DropDown.SelectedItem))
 			{
-				if (EX3CheckBox.Enabled == isEnabled && EX3CheckBox.Checked == false)
+				if (EX3CheckBox.Enabled && EX3CheckBox.Checked == false)
 					league.setExMode((string)Trainer3DropDown.SelectedItem, -1);
 
 				if (!string.IsNullOrEmpty(Point3TextBox.Text))
@@ -955,7 +951,7 @@ namespace rmgorilla
 
 			if (!string.IsNullOrEmpty((string)Trainer4DropDown.SelectedItem))
 			{
-				if (EX4CheckBox.Enabled == isEnabled && EX4CheckBox.Checked == false)
+				if (EX4CheckBox.Enabled && EX4CheckBox.Checked == false)
 					league.setExMode((string)Trainer4DropDown.SelectedItem, -1);
 
 				if (!string.IsNullOrEmpty(Point4TextBox.Text))

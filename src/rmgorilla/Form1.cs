@@ -679,8 +679,8 @@ namespace rmgorilla
 				try
 				{
 					string sBBS = "";
-					string sLeague = sBBS;
-					string sHtml = sBBS;
+					string sLeague = "";
+					string sHtml = "";
 
 					// The bar has three steps, one for each completed stage: board, thread and
 					// page. It reaches 3 just before the name is parsed.
@@ -776,8 +776,7 @@ namespace rmgorilla
 
 				try
 				{
-					string sBBS = "";
-					string sLeague = sBBS, sTrainerRAW = sBBS;
+					string sLeague = "", sTrainerRAW = "";
 
 					StatusProgress.Maximum = 3;
 					StatusProgress.Visible = true;
@@ -959,9 +958,8 @@ namespace rmgorilla
 		{
 			AddPointForm addPoint = new AddPointForm();
 			List<string> checkedList = new List<string>();
-			foreach(object o in TNListBox.CheckedItems)
+			foreach(string szTrainerName in TNListBox.CheckedItems)
 			{
-				string szTrainerName = (string)o;
 				checkedList.Add(szTrainerName);
 			}
 			addPoint.League = league;
@@ -978,9 +976,8 @@ namespace rmgorilla
 		{
 			AdminBattleForm adminBattle = new AdminBattleForm();
 			List<string> checkedList = new List<string>();
-			foreach(object o in TNListBox.CheckedItems)
+			foreach(string szTrainerName in TNListBox.CheckedItems)
 			{
-				string szTrainerName = (string)o;
 				checkedList.Add(szTrainerName);
 			}
 			adminBattle.League = league;
