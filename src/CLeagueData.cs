@@ -158,31 +158,31 @@ class CLeagueData : IDisposable
 	{
 		List<string> names;
 		Int32 t1num, s1num;
-		string name;
-		Int32 t2max;
-		Int32 tempMax = 1;
+		string places;
+		Int32 barRows;
+		Int32 placeCount = 1;
 		Int32 round;
-		bool flag;
-		Int32 temp;
-		Int32 temp1;
+		bool junctionDue;
+		Int32 entrant;
+		Int32 branches;
 		Int32 rounds = 0;
 
 		baseTournament = "";
 
 		if (trainers.Count >= 1)
 		{
-			// tempMax becomes the smallest power of two not below the count, e.g. 5 entrants
+			// placeCount becomes the smallest power of two not below the count, e.g. 5 entrants
 			// gives 8 and 3 rounds, exactly 4 gives 4 and 2 rounds.
-			while (tempMax < trainers.Count)
+			while (placeCount < trainers.Count)
 			{
-				tempMax = tempMax << 1;
+				placeCount = placeCount << 1;
 				rounds++;
 			}
 
 			if (trainers.Count != 0)
 			{
-				// A single entrant leaves tempMax at 1 and is the winner.
-				if (tempMax == 1)
+				// A single entrant leaves placeCount at 1 and is the winner.
+				if (placeCount == 1)
 				{
 					baseTournament = "今回の優勝は" + trainers[0].tName + "氏です" + Environment.NewLine;
 					baseTournament = baseTournament + "おめでとうございます" + Environment.NewLine;
@@ -192,11 +192,11 @@ class CLeagueData : IDisposable
 				{
 					names = new List<string>();
 
-					name = getTrainerPlaceString(trainers.Count, tempMax);
+					places = getTrainerPlaceString(trainers.Count, placeCount);
 
 					// Even rows hold entrant slots and odd rows the gaps between them, so 2n-1
 					// rows for n slots.
-					for (t1num = 0; t1num < (name.Length * 2) - 1; t1num++)
+					for (t1num = 0; t1num < (places.Length * 2) - 1; t1num++)
 					{
 						if (t1num % 2 == 0)
 						{
@@ -212,13 +212,13 @@ class CLeagueData : IDisposable
 					// finished row reads from the final on the left to the entrants on the right.
 					for (round = 0; round < rounds; round++)
 					{
-						flag = false;
-						temp1 = 0;
-						t2max = 0;
+						junctionDue = false;
+						branches = 0;
+						barRows = 0;
 
-						for (t1num = 0; t1num < (name.Length * 2) - 1; t1num++)
+						for (t1num = 0; t1num < (places.Length * 2) - 1; t1num++)
 						{
-							if (t2max > 0)
+							if (barRows > 0)
 							{
 								if (names[t1num].Length > 0)
 								{
@@ -228,11 +228,11 @@ class CLeagueData : IDisposable
 								{
 									names[t1num] = "│" + names[t1num];
 								}
-								t2max--;
+								barRows--;
 							}
 							else
 							{
-								if (flag == true)
+								if (junctionDue == true)
 								{
 									if (names[t1num].Length > 0)
 									{
@@ -242,10 +242,10 @@ class CLeagueData : IDisposable
 									{
 										names[t1num] = "┤" + names[t1num];
 									}
-									flag = false;
+									junctionDue = false;
 									// After the ┤ junction the run continues for 2^round - 1 rows
 									// to reach the pair's lower branch.
-									t2max = (Int32)Math.Pow(2, round) - 1;
+									barRows = (Int32)Math.Pow(2, round) - 1;
 								}
 								else
 								{
@@ -261,19 +261,19 @@ class CLeagueData : IDisposable
 												break;
 											case '─':
 											case '┤':
-												temp1++;
+												branches++;
 												// Live branches pair up alternately: the odd one
 												// opens ┌ and starts a run of │ rows, the even one
 												// closes with └.
-												if (temp1 % 2 == 0)
+												if (branches % 2 == 0)
 												{
 													names[t1num] = "└─" + names[t1num];
 												}
 												else
 												{
 													names[t1num] = "┌─" + names[t1num];
-													t2max = (Int32)Math.Pow(2, round) - 1;
-													flag = true;
+													barRows = (Int32)Math.Pow(2, round) - 1;
+													junctionDue = true;
 												}
 												break;
 										}
@@ -295,18 +295,18 @@ class CLeagueData : IDisposable
 						}
 					}
 					
-					temp = 0;
+					entrant = 0;
 					s1num = 0;
-					// name and the even rows run in step; an empty slot blanks its row and the gap
+					// places and the even rows run in step; an empty slot blanks its row and the gap
 					// above, and turns the partner's bend straight so the bye reads as a plain
 					// line.
-					for (t1num = 0; t1num < name.Length; t1num++)
+					for (t1num = 0; t1num < places.Length; t1num++)
 					{
-						if (name[s1num] == 'X')
+						if (places[s1num] == 'X')
 						{
-							names[t1num * 2] = names[t1num * 2] + " " + String.Format("{0:D2}", (temp + 1));
-							names[t1num * 2] = names[t1num * 2] + " " + trainers[temp].tName;
-							temp++;
+							names[t1num * 2] = names[t1num * 2] + " " + String.Format("{0:D2}", (entrant + 1));
+							names[t1num * 2] = names[t1num * 2] + " " + trainers[entrant].tName;
+							entrant++;
 						}
 						else
 						{
@@ -342,7 +342,7 @@ class CLeagueData : IDisposable
 		string[] names;
 		string text = "";
 		Int32 s1num;
-		bool flag;
+		bool belowFinal;
 		Int32 t1num;
 		
 		// Only redrawn when the checked list differs in size from the entrants; otherwise the
@@ -370,11 +370,11 @@ class CLeagueData : IDisposable
 					// Splitting on the NewLine chars separately leaves empty pieces between CR and
 					// LF; the empty checks below skip them.
 					names = baseTournament.Split(Environment.NewLine.ToCharArray());
-					flag = false;
+					belowFinal = false;
 
 					for (s1num = 0; s1num < names.Length; s1num++)
 					{
-						if (flag == true)
+						if (belowFinal == true)
 						{
 							if (names[s1num].Length > 0)
 							{
@@ -383,12 +383,12 @@ class CLeagueData : IDisposable
 						}
 						else
 						{
-							char[] temp = names[s1num].ToCharArray();
+							char[] chars = names[s1num].ToCharArray();
 
-							if ((names[s1num].Length > 0) && (temp[0] == '─'))
+							if ((names[s1num].Length > 0) && (chars[0] == '─'))
 							{
 								names[s1num] = "┬" + names[s1num];
-								flag = true;
+								belowFinal = true;
 							}
 							else
 							{
@@ -402,9 +402,9 @@ class CLeagueData : IDisposable
 
 					for (s1num = 0; s1num < names.Length; s1num++)
 					{
-						char[] temp = names[s1num].ToCharArray();
+						char[] chars = names[s1num].ToCharArray();
 
-						if ((names[s1num].Length > 0) && (temp[0] == '┬'))
+						if ((names[s1num].Length > 0) && (chars[0] == '┬'))
 						{
 							names[s1num] = "─" + names[s1num];
 						}
@@ -485,12 +485,12 @@ class CLeagueData : IDisposable
 	{
 		List<string> names = new List<string>();
 		Int32 pos;
-		Int32 temp = 0;
-		Int32 temp2 = 0;
-		Int32 i = 0;
-		Int32 wtemp;
+		Int32 maxWidth = 0;
+		Int32 widest = 0;
+		Int32 lateNumber = 0;
+		Int32 width;
 
-		i = 1;
+		lateNumber = 1;
 		basePointmulti = "";
 
 		if (trainers.Count != 0)
@@ -501,8 +501,8 @@ class CLeagueData : IDisposable
 				{
 					if (trainers[pos].isLate == 1)
 					{
-						names.Add("遅刻者その" + String.Format("{0}", i) + "【EX】");
-						i++;
+						names.Add("遅刻者その" + String.Format("{0}", lateNumber) + "【EX】");
+						lateNumber++;
 					}
 					else
 					{
@@ -513,8 +513,8 @@ class CLeagueData : IDisposable
 				{
 					if (trainers[pos].isLate == 1)
 					{
-						names.Add("遅刻者その" + String.Format("{0}", i) + "元EX");
-						i++;
+						names.Add("遅刻者その" + String.Format("{0}", lateNumber) + "元EX");
+						lateNumber++;
 					}
 					else
 					{
@@ -525,8 +525,8 @@ class CLeagueData : IDisposable
 				{
 					if (trainers[pos].isLate == 1)
 					{
-						names.Add("遅刻者その" + String.Format("{0}", i));
-						i++;
+						names.Add("遅刻者その" + String.Format("{0}", lateNumber));
+						lateNumber++;
 					}
 					else
 					{
@@ -535,36 +535,36 @@ class CLeagueData : IDisposable
 				}
 
 				// Tracks the widest label and its index; ties keep the first one found.
-				if (temp < getTextWidth(names[pos]))
+				if (maxWidth < getTextWidth(names[pos]))
 				{
-					temp = getTextWidth(names[pos]);
-					temp2 = pos;
+					maxWidth = getTextWidth(names[pos]);
+					widest = pos;
 				}
 			}
 
 			// The widest label gains a full-width space and its new width becomes the column
 			// target.
-			names[temp2] = names[temp2] + "\u3000";
-			temp = getTextWidth(names[temp2]);
+			names[widest] = names[widest] + "\u3000";
+			maxWidth = getTextWidth(names[widest]);
 
 			for (pos = 0; pos < trainers.Count; pos++)
 			{
-				wtemp = getTextWidth(names[pos]);
+				width = getTextWidth(names[pos]);
 
 				// Full-width spaces are appended while the gap stays above 21, leaving a remainder
 				// that the switch tops up.
-				if (temp - wtemp > 21)
+				if (maxWidth - width > 21)
 				{
-					while (temp - wtemp > 21)
+					while (maxWidth - width > 21)
 					{
 						names[pos] = names[pos] + "\u3000";
-						wtemp = getTextWidth(names[pos]);
+						width = getTextWidth(names[pos]);
 					}
 				}
 
 				// Pads the leftover gap 11..21 with fixed strings tuned to the width table; a gap
 				// outside it gets nothing, e.g. the widest row lands at -11.
-				switch (temp - wtemp - 11)
+				switch (maxWidth - width - 11)
 				{
 					case 0:
 						names[pos] = names[pos] + "\u3000";
