@@ -492,8 +492,8 @@ class CLeague : ILeague, IDisposable
         
         /* 解析結果を行ごとに解析 */
         String entryTime = "";
-        String entryTime1 = ""; //時刻
-        String entryTime2 = ""; //日付
+        String entryClock = ""; //時刻
+        String entryDate = ""; //日付
         
         // Splitting on the characters of NewLine rather than the string gives an empty element
         // between CR and LF; those empty lines match none of the patterns below and are harmless.
@@ -521,16 +521,16 @@ class CLeague : ILeague, IDisposable
 
                 if (Regex.IsMatch(analyzed, @"[0-9][0-9]:[0-9][0-9]:[0-9][0-9]"))
                 { //時刻が入ってるかを調べて取得
-                    entryTime1 = Regex.Match(analyzed, @"[0-9][0-9]:[0-9][0-9]:[0-9][0-9]").Value;
+                    entryClock = Regex.Match(analyzed, @"[0-9][0-9]:[0-9][0-9]:[0-9][0-9]").Value;
                     // Date and time can appear on separate lines in either order, so entryTime is
                     // rebuilt from both halves whenever either one changes; until a date is seen
                     // it starts with a space.
-                    entryTime = entryTime2 + " " + entryTime1;
+                    entryTime = entryDate + " " + entryClock;
                 }
                 if (Regex.IsMatch(analyzed, @"[0-9][0-9][0-9][0-9]/[0-9][0-9]/[0-9][0-9]"))
                 { //日付が入ってるかを調べて取得
-                    entryTime2 = Regex.Match(analyzed, @"[0-9][0-9][0-9][0-9]/[0-9][0-9]/[0-9][0-9]").Value;
-                    entryTime = entryTime2 + " " + entryTime1;
+                    entryDate = Regex.Match(analyzed, @"[0-9][0-9][0-9][0-9]/[0-9][0-9]/[0-9][0-9]").Value;
+                    entryTime = entryDate + " " + entryClock;
                 }
 
                 // Each setting value is a regex; a line counts as a match when removing the
@@ -580,10 +580,10 @@ class CLeague : ILeague, IDisposable
     {
         UInt32 sortAmount; //ソート回数
         int minTNum, maxTNum; //添字最小値number 最大値
-        int swapCount1, swapCount2; //乱数で決定した交換する値の添字
+        int swapIndex1, swapIndex2; //乱数で決定した交換する値の添字
 
         /* 乱数生成 */
-        Random rand1 = new Random();
+        Random random = new Random();
 
         /* ソート回数を決定 */
         minTNum = 0;
@@ -597,13 +597,13 @@ class CLeague : ILeague, IDisposable
         if (maxTNum > 1)
         {
             do {
-                swapCount1 = rand1.Next(maxTNum) + minTNum;
-                swapCount2 = rand1.Next(maxTNum) + minTNum;
+                swapIndex1 = random.Next(maxTNum) + minTNum;
+                swapIndex2 = random.Next(maxTNum) + minTNum;
                 /* ソート処理 */
                 {
-                    CTrainer trainer = leaguedata.trainers[swapCount1];
-                    leaguedata.trainers[swapCount1] = leaguedata.trainers[swapCount2];
-                    leaguedata.trainers[swapCount2] = trainer;
+                    CTrainer trainer = leaguedata.trainers[swapIndex1];
+                    leaguedata.trainers[swapIndex1] = leaguedata.trainers[swapIndex2];
+                    leaguedata.trainers[swapIndex2] = trainer;
                 }
                 sortAmount--;
             } while (sortAmount > 0);
